@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace OpenGraphWpfClient
+{
+    public partial class App : Application
+    {
+    }
+}
