@@ -66,9 +66,10 @@ namespace OpenGraphWpfClient
                 Point tmpPt = new Point();
                 tmpPt.X = e.X;
                 tmpPt.Y = e.Y;
-                // ZoomMouseWheel receives screen coordinates converted through the form's
-                // PointToScreen. Mouse move and press pass e.X and e.Y unchanged.
-                Point pointOut = PointToScreen(tmpPt);
+                // ZoomMouseWheel receives screen coordinates converted through the control's
+                // PointToScreen, since e.X and e.Y are the control's. Mouse move and press pass
+                // them unchanged.
+                Point pointOut = openGLUserControl.PointToScreen(tmpPt);
                 pointIn.X = pointOut.X;
                 pointIn.Y = pointOut.Y;
             }
