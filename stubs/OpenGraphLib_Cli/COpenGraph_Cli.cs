@@ -348,8 +348,9 @@ namespace NSOpenGraphLib_Cli
             m_pressView = m_view.Copy();
             if (m_mode != Mode.SELECT)
                 return;
-            // Of the entities as near, the one added last, drawn over the others, is taken.
-            Entity hit = Enumerable.Reverse(m_entities).Select(e => new { e, d = Distance(Screen(e), m_ptPress) }).Where(h => h.d <= 5).OrderBy(h => h.d).Select(h => h.e).FirstOrDefault();
+            // Of the entities as near, a shape goes before a text on it, then the one added last, drawn over the others.
+            Entity hit = Enumerable.Reverse(m_entities).Select(e => new { e, d = Distance(Screen(e), m_ptPress) }).Where(h => h.d <= 5)
+                .OrderBy(h => h.d).ThenBy(h => h.e.kind == Kind.Text).Select(h => h.e).FirstOrDefault();
             if (hit != null)
                 Flip(hit);
             Render();

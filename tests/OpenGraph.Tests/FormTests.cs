@@ -244,7 +244,7 @@ namespace OpenGraph.Tests
                 Point from = new Point(w.Size.Width / 2 - 20, w.Size.Height / 2 - 10), to = from + new Size(40, 20);
                 if (mode == "Select")
                 {
-                    // The node 99999 and its label sit on the origin, over any other.
+                    // The node 99999, uid 801, and its label sit on the origin, over any other.
                     w.Click("Draw", "Draw Nodes");
                     from = Point.Round(c);
                 }
@@ -272,7 +272,7 @@ namespace OpenGraph.Tests
                         Assert.Equal(c.X + f * (c.X - (from.X + 20) + s), x.X, 2);
                         break;
                     case "Select":
-                        Assert.Equal(new[] { 99999 }, Ids(Selected(w)));
+                        Assert.Equal(Heading + "[801, 99999]; ", Selected(w));
                         break;
                     default:
                         Assert.Equal(c.X + s, x.X, 3);
