@@ -193,15 +193,17 @@ namespace NSOpenGraphLib_Cli
 
         public void AddText(int id, int nFont, CPointf_Cli pt, string text, CColor_Cli color, CColor_Cli outline, CTextAlignment_Cli align, CStatus_Cli status)
         {
-            Entity e = Add(Kind.Text, false, id, new[] { pt }, color, outline, 1, 1, status, null, null);
-            e.font = nFont;
-            e.text = text;
-            e.align = align;
+            AddText(false, id, nFont, pt, text, color, outline, align, status);
         }
 
         public void AddWindowText(int id, int nFont, CPointf_Cli pt, string text, CColor_Cli color, CColor_Cli outline, CTextAlignment_Cli align, CStatus_Cli status)
         {
-            Entity e = Add(Kind.Text, true, id, new[] { pt }, color, outline, 1, 1, status, null, null);
+            AddText(true, id, nFont, pt, text, color, outline, align, status);
+        }
+
+        void AddText(bool window, int id, int nFont, CPointf_Cli pt, string text, CColor_Cli color, CColor_Cli outline, CTextAlignment_Cli align, CStatus_Cli status)
+        {
+            Entity e = Add(Kind.Text, window, id, new[] { pt }, color, outline, 1, 1, status, null, null);
             e.font = nFont;
             e.text = text;
             e.align = align;
