@@ -786,12 +786,12 @@ namespace OpenGraphWinformClient
 			_openGraph_Cli.AddQuads(ref it, qids, pts, pts1, pts2, pts3, new CColor_Cli(0, 0, 255), ecolor, 0.5f, 0, str);
 
 			// add text
-			_openGraph_Cli.AddText(5, 0, new CPointf_Cli((pts[0].X + pts2[0].X) / 2, (pts[0].Y + pts2[0].Y) / 2, 
+			_openGraph_Cli.AddText(7, 0, new CPointf_Cli((pts[0].X + pts2[0].X) / 2, (pts[0].Y + pts2[0].Y) / 2, 
 				(pts[0].Z + pts2[0].Z) / 2), "7", new CColor_Cli(125, 123, 0), ecolor,
 				CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
 			// Each label sits at the midpoint of a quad's diagonal, which is its center: (-0.75,
 			// 0, 10) for the first and (0.75, 0, 10) for this one.
-			_openGraph_Cli.AddText(5, 0, new CPointf_Cli((pts[1].X + pts2[1].X) / 2, (pts[1].Y + pts2[1].Y) / 2, 
+			_openGraph_Cli.AddText(8, 0, new CPointf_Cli((pts[1].X + pts2[1].X) / 2, (pts[1].Y + pts2[1].Y) / 2, 
 				(pts[1].Z + pts2[1].Z) / 2), "8", new CColor_Cli(125, 123, 0), ecolor,
 				CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
 			_openGraph_Cli.Render();

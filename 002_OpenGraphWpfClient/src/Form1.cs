@@ -422,8 +422,8 @@ namespace OpenGraphWpfClient
             List<CIdentity_Cli> quadIdentitySet = new List<CIdentity_Cli>();
             _openGraph_Cli.AddQuads(ref quadIdentitySet, quadIDSet, ptStart0Set, ptStart1Set, ptStart2Set, ptStart3Set, new CColor_Cli(0, 0, 255), outerColor, 0.5f, 0, tag, null);
             // The labels sit at the centres of quads 7 and 8.
-            _openGraph_Cli.AddText(5, 0, new CPointf_Cli(-0.75, 0, 10), "7", new CColor_Cli(125, 123, 0), outerColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
-            _openGraph_Cli.AddText(5, 0, new CPointf_Cli(0.75, 0, 10), "8", new CColor_Cli(125, 123, 0), outerColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
+            _openGraph_Cli.AddText(7, 0, new CPointf_Cli(-0.75, 0, 10), "7", new CColor_Cli(125, 123, 0), outerColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
+            _openGraph_Cli.AddText(8, 0, new CPointf_Cli(0.75, 0, 10), "8", new CColor_Cli(125, 123, 0), outerColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
             _openGraph_Cli.Render();
         }
 

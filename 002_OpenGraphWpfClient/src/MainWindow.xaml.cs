@@ -586,10 +586,10 @@ namespace OpenGraphWpfClient
             _openGraph_Cli.AddQuads(ref pIDs, list, pt1, pt2, pt3, pt4, new CColor_Cli((byte)0, (byte)0, (byte)255), colorOutline, 0.5f, 0, tagStr, null);
 
             // The labels sit at the two quad centres, x = -0.75 and x = 0.75.
-            _openGraph_Cli.AddText(5,  0, new CPointf_Cli (-0.75 , 0, 10), "7",
+            _openGraph_Cli.AddText(7,  0, new CPointf_Cli (-0.75 , 0, 10), "7",
                               new CColor_Cli ((byte)125, (byte)123, (byte)0), colorOutline,
                               CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
-            _openGraph_Cli.AddText(5, 0, new CPointf_Cli(0.75, 0, 10), "8",
+            _openGraph_Cli.AddText(8, 0, new CPointf_Cli(0.75, 0, 10), "8",
                       new CColor_Cli ((byte)125, (byte)123, (byte)0), colorOutline,
                       CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
 

@@ -62,7 +62,7 @@ namespace OpenGraph.Tests
                 new object[] { "Draw Nodes", 400, 2, new[] { 99999, 99999 } },
                 new object[] { "Draw Lines", 300, 2, new[] { 99999, 99999 } },
                 new object[] { "Draw Triangles", 6, 1, new[] { 5, 6 } },
-                new object[] { "Draw Quads", 8, 1, new[] { 5, 5 } },
+                new object[] { "Draw Quads", 8, 1, new[] { 7, 8 } },
                 new object[] { "Draw Window Nodes", 40, 2, new[] { 99999, 99999 } },
                 new object[] { "Draw Window Lines", 20, 2, new[] { 1, 2, 3, 4 } },
                 new object[] { "Draw Window Triangles", 3, 1, new int[0] },
