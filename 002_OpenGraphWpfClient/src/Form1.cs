@@ -125,12 +125,10 @@ namespace OpenGraphWpfClient
         {
             if (_openGraph_Cli != null)
             {
-                // This size is the form's client area less the menu strip, not the control's own
-                // size as in Form1_Resize. The designer's 839 x 539 client and 24-high menu give
-                // 839 x 515, against a 700 x 476 control. Whichever handler runs last sets m_nCx
-                // and m_nCy, and no Render is issued here.
-                m_nCx = this.ClientSize.Width;
-                m_nCy = this.ClientSize.Height - menuStrip1.Height;
+                // The library draws on the control, so it gets the control's own size, as in
+                // Form1_Resize. No Render is issued here.
+                m_nCx = openGLUserControl.Width;
+                m_nCy = openGLUserControl.Height;
                 _openGraph_Cli.SetWindowSize(m_nCx, m_nCy);
             }
         }

@@ -160,15 +160,15 @@ namespace OpenGraphWpfClient
         }
 
         /// <summary>
-        /// Reads the host's declared WPF Width and Height (650 x 480 in the XAML), not the child
-        /// control's size used in Load and SizeChanged. The cast drops any fraction.
+        /// Passes the control's own pixel size, as Load and SizeChanged do.
         /// </summary>
         private void Delegate_Resize(object sender, System.EventArgs e)
         {
             if (_openGraph_Cli != null)
             {
-                m_nCx = (int)windowsFormsHost1.Width;
-                m_nCy = (int)windowsFormsHost1.Height;
+                OpenGLUserControl wndGl = windowsFormsHost1.Child as OpenGLUserControl;
+                m_nCx = wndGl.Width;
+                m_nCy = wndGl.Height;
                 _openGraph_Cli.SetWindowSize(m_nCx, m_nCy);
             }
         }

@@ -322,11 +322,15 @@ namespace OpenGraph.Tests
         {
             using (Shown w = new Shown(form))
             {
-                w.form.ClientSize = new Size(w.form.ClientSize.Width - 100, w.form.ClientSize.Height - 60);
-                Application.DoEvents();
-                CPointf_Cli origin = w.Project(0, 0, 0);
-                Assert.Equal(w.Centre.X, origin.X, 3);
-                Assert.Equal(w.Centre.Y, origin.Y, 3);
+                // The window, then the drawing area alone: 002's control, or 001's window again.
+                foreach (Control resized in new[] { w.form, w.area })
+                {
+                    resized.Size -= new Size(100, 60);
+                    Application.DoEvents();
+                    CPointf_Cli origin = w.Project(0, 0, 0);
+                    Assert.Equal(w.Centre.X, origin.X, 3);
+                    Assert.Equal(w.Centre.Y, origin.Y, 3);
+                }
             }
         }
     }
