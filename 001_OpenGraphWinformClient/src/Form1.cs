@@ -38,7 +38,7 @@ namespace OpenGraphWinformClient
 		private System.Windows.Forms.ToolStripMenuItem projectPointToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem drawQuadsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-		private System.Windows.Forms.ToolStripMenuItem drawToolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem drawWindowNodesToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem drawWindowLinesToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem drawWindowTrianglesToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem drawWindowQuadsToolStripMenuItem;
@@ -105,7 +105,7 @@ namespace OpenGraphWinformClient
 			this.drawTrianglesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.drawQuadsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.drawToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.drawWindowNodesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.drawWindowLinesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.drawWindowTrianglesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.drawWindowQuadsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -227,7 +227,7 @@ namespace OpenGraphWinformClient
             this.drawTrianglesToolStripMenuItem,
             this.drawQuadsToolStripMenuItem,
             this.toolStripSeparator1,
-            this.drawToolStripMenuItem1,
+            this.drawWindowNodesToolStripMenuItem,
             this.drawWindowLinesToolStripMenuItem,
             this.drawWindowTrianglesToolStripMenuItem,
             this.drawWindowQuadsToolStripMenuItem,
@@ -272,12 +272,12 @@ namespace OpenGraphWinformClient
 			this.toolStripSeparator1.Name = "toolStripSeparator1";
 			this.toolStripSeparator1.Size = new System.Drawing.Size(196, 6);
 			// 
-			// drawToolStripMenuItem1
+			// drawWindowNodesToolStripMenuItem
 			// 
-			this.drawToolStripMenuItem1.Name = "drawToolStripMenuItem1";
-			this.drawToolStripMenuItem1.Size = new System.Drawing.Size(199, 22);
-			this.drawToolStripMenuItem1.Text = "Draw Window Nodes";
-			this.drawToolStripMenuItem1.Click += new System.EventHandler(this.drawToolStripMenuItem1_Click);
+			this.drawWindowNodesToolStripMenuItem.Name = "drawWindowNodesToolStripMenuItem";
+			this.drawWindowNodesToolStripMenuItem.Size = new System.Drawing.Size(199, 22);
+			this.drawWindowNodesToolStripMenuItem.Text = "Draw Window Nodes";
+			this.drawWindowNodesToolStripMenuItem.Click += new System.EventHandler(this.drawWindowNodesToolStripMenuItem_Click);
 			// 
 			// drawWindowLinesToolStripMenuItem
 			// 
@@ -797,7 +797,7 @@ namespace OpenGraphWinformClient
 			_openGraph_Cli.Render();
 		}
 
-		private void drawToolStripMenuItem1_Click(object sender, System.EventArgs e)
+		private void drawWindowNodesToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			Random rand = new Random();
 			// font

@@ -425,7 +425,7 @@ namespace OpenGraphWpfClient
             _openGraph_Cli.Render();
         }
 
-        private void drawToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void drawWindowNodesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Random rand = new Random();
             int fontID = _openGraph_Cli.AddFont("Times New Roman", 30, 0, 0);
