@@ -444,7 +444,6 @@ namespace OpenGraphWinformClient
 			// mouse move message
 			if (e.Button == MouseButtons.Left)
 			{
-				CRect_Cli rcClient = new CRect_Cli();
 				CPoint_Cli point = new CPoint_Cli();
 				point.X = e.X;
 				point.Y = e.Y;
@@ -668,7 +667,6 @@ namespace OpenGraphWinformClient
 
 		private void drawTrianglesToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			Random rand = new Random();
 			CPointf_Cli[] pt = new CPointf_Cli[4];
 			// These are three corners of a unit square in the y = 0 plane plus an apex at height
 			// 2. Triangles 1 to 4 below close them into a tetrahedron.
@@ -749,7 +747,6 @@ namespace OpenGraphWinformClient
 			// BoxPts writes into existing points, so every slot is allocated here first.
 			for (int i = 0; i < 8; i++)
 				pt[i] = new CPointf_Cli(0, 0, 0);
-			CColor_Cli pcolor = new CColor_Cli(204, 0, 0);
 
 			// box
 			BoxPts(ref pt, new CPointf_Cli(0, 0, 0), 0.5, 2, 1);

@@ -62,17 +62,12 @@ namespace OpenGraphWpfClient
         private void Delegate_MouseWheel(object sender, MouseEventArgs e)
         {            
             CPoint_Cli pointIn = new CPoint_Cli();
-            {
-                Point tmpPt = new Point();
-                tmpPt.X = e.X;
-                tmpPt.Y = e.Y;
-                // ZoomMouseWheel receives screen coordinates converted through the control's
-                // PointToScreen, since e.X and e.Y are the control's. Mouse move and press pass
-                // them unchanged.
-                Point pointOut = openGLUserControl.PointToScreen(tmpPt);
-                pointIn.X = pointOut.X;
-                pointIn.Y = pointOut.Y;
-            }
+            // ZoomMouseWheel receives screen coordinates converted through the control's
+            // PointToScreen, since e.X and e.Y are the control's. Mouse move and press pass
+            // them unchanged.
+            Point pointOut = openGLUserControl.PointToScreen(new Point(e.X, e.Y));
+            pointIn.X = pointOut.X;
+            pointIn.Y = pointOut.Y;
 
             // One wheel notch is a Delta of 120. Integer division turns 240 into 2 and -120 into
             // -1, and any delta smaller than 120 in size into 0.
@@ -87,8 +82,6 @@ namespace OpenGraphWpfClient
             _openGraph_Cli.OnSetCursor();
             if (e.Button == MouseButtons.Left)
             {
-
-                CRect_Cli rect = new CRect_Cli();
                 CPoint_Cli pointIn = new CPoint_Cli();
                 pointIn.X = e.X;
                 pointIn.Y = e.Y;
@@ -295,7 +288,6 @@ namespace OpenGraphWpfClient
 
         private void drawTrianglesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Random rand = new Random();
             // The first three points lie in the y = 0 plane and the last is an apex at y = 2. The
             // four AddTriangle calls below use them as the four faces of one solid.
             CPointf_Cli[] ptSet = new CPointf_Cli[4] {
@@ -382,8 +374,6 @@ namespace OpenGraphWpfClient
             CPointf_Cli[] ptSet1 = new CPointf_Cli[8];
             for (int i = 0; i < 8; i++)
                 ptSet1[i] = new CPointf_Cli(0, 0, 0);
-
-            CColor_Cli innerColor = new CColor_Cli(204, 0, 0);
 
             BoxPts(ref ptSet1, new CPointf_Cli(0, 0, 0), 0.5, 2, 1);
 

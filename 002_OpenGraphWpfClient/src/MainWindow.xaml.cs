@@ -88,11 +88,8 @@ namespace OpenGraphWpfClient
         private void Delegate_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             CPoint_Cli pt = new CPoint_Cli();
-            System.Windows.Point ptInWinForm = new System.Windows.Point();
-            ptInWinForm.X = e.X;
-            ptInWinForm.Y = e.Y;
             // The screen coordinate is in OpenGLUserControl coordinate
-            System.Windows.Point ptScreen = windowsFormsHost1.PointToScreen(ptInWinForm);
+            System.Windows.Point ptScreen = windowsFormsHost1.PointToScreen(new System.Windows.Point(e.X, e.Y));
             // The engine gets screen coordinates for zooming. The move and button handlers instead
             // pass e.X and e.Y relative to the control.
             pt.X = (int)ptScreen.X;
@@ -113,8 +110,6 @@ namespace OpenGraphWpfClient
             // left button
             if (e.Button == MouseButtons.Left)
             {
-                CRect_Cli rcClient = new CRect_Cli ();
-
                 CPoint_Cli point = new CPoint_Cli ();
                 point.X = e.X;
                 point.Y = e.Y;
@@ -407,14 +402,8 @@ namespace OpenGraphWpfClient
         /// </summary>
         private void DrawTriangles_Click(object sender, RoutedEventArgs e)
         {
-            Random rnd = new Random ();
-
-
-            CPointf_Cli[] pts;
-
-            CPointf_Cli[] pts2 = {new CPointf_Cli(0.5, 0, -0.5) , new CPointf_Cli(0.5, 0, 0.5), 
+            CPointf_Cli[] pts = {new CPointf_Cli(0.5, 0, -0.5) , new CPointf_Cli(0.5, 0, 0.5), 
                                 new CPointf_Cli(-0.5, 0, 0.5), new CPointf_Cli(0, 2, 0)  };
-            pts = pts2;
 
             CColor_Cli colorOutline = new CColor_Cli((byte)255, (byte)255, (byte)0);
             string tagStr = "";
@@ -522,7 +511,6 @@ namespace OpenGraphWpfClient
 
             // center position
             CPointf_Cli ptCenter = new CPointf_Cli(0, 0, 0);
-            CColor_Cli color = new CColor_Cli((byte)204, (byte)0, (byte)0);
             BoxPts(ref pts, ptCenter, 0.5, 2, 1);
 
             // Quads 1 to 6 are the six faces of the box built by BoxPts: quads 5 and 6 are the top
