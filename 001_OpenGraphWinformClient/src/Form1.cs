@@ -434,7 +434,7 @@ namespace OpenGraphWinformClient
 			// down pass client coordinates. Integer division cuts the delta to whole notches of
 			// 120: 240 gives 2, -120 gives -1, and any delta smaller than 120 in size gives 0.
 			if (_openGraph_Cli != null)
-				_openGraph_Cli.ZoomMouseWheel(0, (short)(((int)e.Delta) / 120), point);
+				_openGraph_Cli.ZoomMouseWheel(0, (short)(e.Delta / 120), point);
 		}
 		private void Form1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
@@ -510,7 +510,7 @@ namespace OpenGraphWinformClient
 			_openGraph_Cli.GetSelected(ref list);
 			StringBuilder sb = new StringBuilder();
 			sb.Append("The following entities are selected:\n");
-			for (int i = 0; i < (int)list.Count; i++)
+			for (int i = 0; i < list.Count; i++)
 			{
 				// Each entry is shown as [uid, id].
 				sb.Append(String.Format("[{0}, {1}]; ", list[i].uid, list[i].id));
@@ -555,7 +555,7 @@ namespace OpenGraphWinformClient
 				// get random line color
 				CColor_Cli line_color = new CColor_Cli((byte)rand.Next(0, 256), (byte)rand.Next(0, 256), (byte)rand.Next(0, 256));
 				// get random text color
-				CColor_Cli text_color = new CColor_Cli((byte)255, (byte)0, (byte)0);
+				CColor_Cli text_color = new CColor_Cli(255, 0, 0);
 				// coordinates, node id and tag
 				List<CPointf_Cli> cur_pts = new List<CPointf_Cli>();
 				List<int> cur_nids = new List<int>();
@@ -620,7 +620,7 @@ namespace OpenGraphWinformClient
 				// get random line color
 				CColor_Cli line_color = new CColor_Cli((byte)rand.Next(0, 256), (byte)rand.Next(0, 256), (byte)rand.Next(0, 256));
 				// get random text color
-				CColor_Cli text_color = new CColor_Cli((byte)255, (byte)0, (byte)0);
+				CColor_Cli text_color = new CColor_Cli(255, 0, 0);
 				// coordinates, line id and tag
 				List<CPointf_Cli> cur_pts = new List<CPointf_Cli>();
 				List<CPointf_Cli> cur_epts = new List<CPointf_Cli>();
@@ -805,7 +805,7 @@ namespace OpenGraphWinformClient
 				// get random line color
 				CColor_Cli line_color = new CColor_Cli((byte)rand.Next(0, 256), (byte)rand.Next(0, 256), (byte)rand.Next(0, 256));
 				// get random text color
-				CColor_Cli text_color = new CColor_Cli((byte)255, (byte)0, (byte)0);
+				CColor_Cli text_color = new CColor_Cli(255, 0, 0);
 				// coordinates, node id and tag
 				List<CPointf_Cli> cur_pts = new List<CPointf_Cli>();
 				List<int> cur_nids = new List<int>();
@@ -854,7 +854,7 @@ namespace OpenGraphWinformClient
 				// get random line color
 				CColor_Cli line_color = new CColor_Cli((byte)rand.Next(0, 256), (byte)rand.Next(0, 256), (byte)rand.Next(0, 256));
 				// get random text color
-				CColor_Cli text_color = new CColor_Cli((byte)255, (byte)0, (byte)0);
+				CColor_Cli text_color = new CColor_Cli(255, 0, 0);
 				// coordinates, line id and tag
 				List<CPointf_Cli> cur_pts = new List<CPointf_Cli>();
 				List<CPointf_Cli> cur_epts = new List<CPointf_Cli>();

@@ -264,7 +264,7 @@ namespace OpenGraphWpfClient
             for (int k = 0; k < 10; k++)
             {
                 CColor_Cli color = new CColor_Cli((byte)rnd.Next(0, 256), (byte)rnd.Next(0, 256), (byte)rnd.Next(0, 256));
-                CColor_Cli colorOutline = new CColor_Cli((byte)255, (byte)0, (byte)0);
+                CColor_Cli colorOutline = new CColor_Cli(255, 0, 0);
 
                 List<CPointf_Cli> pts = new List <CPointf_Cli> ();
                 List<int>   list = new List<int> ();
@@ -287,14 +287,14 @@ namespace OpenGraphWpfClient
                     if ((i % 2) == 0)
                     {
                         _openGraph_Cli.AddText(id, 0, new CPointf_Cli (fX, fY, fZ), str,
-                            new CColor_Cli ((byte)125, (byte)123, 0),
+                            new CColor_Cli (125, 123, 0),
                             colorOutline,
                             CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
                     }
                     else
                     {
                         _openGraph_Cli.AddText(id, nFontID, new CPointf_Cli (fX, fY, fZ), str,
-                            new CColor_Cli ((byte)0, (byte)123, (byte)123),
+                            new CColor_Cli (0, 123, 123),
                             colorOutline,
                             CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
                     }
@@ -312,15 +312,15 @@ namespace OpenGraphWpfClient
 
             _openGraph_Cli.AddNode(99999, new CPointf_Cli(), // position
                     15,          // size
-                    new CColor_Cli ((byte)255, (byte)255, (byte)0), // color
-                    new CColor_Cli ((byte)0, (byte)255, (byte)255), // outline color
+                    new CColor_Cli (255, 255, 0), // color
+                    new CColor_Cli (0, 255, 255), // outline color
                     0,            // flags
                     null,         // tag content
                     null);        // tag outline color
 
             _openGraph_Cli.AddText(99999, 0, new CPointf_Cli(), "99999",
-                              new CColor_Cli ((byte)125, (byte)123, (byte)0),
-                              new CColor_Cli ((byte)0, (byte)255, (byte)255),
+                              new CColor_Cli (125, 123, 0),
+                              new CColor_Cli (0, 255, 255),
                               CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
 
             _openGraph_Cli.Render();
@@ -337,7 +337,7 @@ namespace OpenGraphWpfClient
             for (int k = 0; k < 30; k++)
             {
                 CColor_Cli color = new CColor_Cli((byte)rnd.Next(0, 256), (byte)rnd.Next(0, 256), (byte)rnd.Next(0, 256));
-                CColor_Cli colorOutline = new CColor_Cli((byte)255, (byte)0, (byte)0);
+                CColor_Cli colorOutline = new CColor_Cli(255, 0, 0);
 
                 List<CPointf_Cli> pt1 = new List<CPointf_Cli> ();
                 List<CPointf_Cli> pt2 = new List<CPointf_Cli> (); 
@@ -382,15 +382,15 @@ namespace OpenGraphWpfClient
             _openGraph_Cli.AddLine(99999, new CPointf_Cli (-2, 0, 0),
                                    new CPointf_Cli (2, 0, 0),      // position
                                    15,          // width
-                                   new CColor_Cli ((byte)255, (byte)255, (byte)0), // color
-                                   new CColor_Cli ((byte)0, (byte)255, (byte)255), // outline color
+                                   new CColor_Cli (255, 255, 0), // color
+                                   new CColor_Cli (0, 255, 255), // outline color
                                    0,            // flags
                                    null,         // tag content
                                    null);        // tag outline color
 
             _openGraph_Cli.AddText(99999, 0, new CPointf_Cli(0, 0, 0), "99999",
-                              new CColor_Cli ((byte)125, (byte)123, (byte)0),
-                              new CColor_Cli ((byte)0, (byte)123, (byte)0),
+                              new CColor_Cli (125, 123, 0),
+                              new CColor_Cli (0, 123, 0),
                               CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
 
             _openGraph_Cli.Render();
@@ -405,27 +405,27 @@ namespace OpenGraphWpfClient
             CPointf_Cli[] pts = {new CPointf_Cli(0.5, 0, -0.5) , new CPointf_Cli(0.5, 0, 0.5), 
                                 new CPointf_Cli(-0.5, 0, 0.5), new CPointf_Cli(0, 2, 0)  };
 
-            CColor_Cli colorOutline = new CColor_Cli((byte)255, (byte)255, (byte)0);
+            CColor_Cli colorOutline = new CColor_Cli(255, 255, 0);
             string tagStr = "";
 
             _openGraph_Cli.AddTriangle(1, pts[0], pts[1], pts[2],
-                                new CColor_Cli((byte)123, (byte)0, (byte)123),
+                                new CColor_Cli(123, 0, 123),
                                 colorOutline,
                                 1.0f,
                                 0, tagStr, null);
 
             _openGraph_Cli.AddTriangle(2, pts[0], pts[1], pts[3],
-                                new CColor_Cli((byte)65, (byte)0, (byte)0),
+                                new CColor_Cli(65, 0, 0),
                                 colorOutline,
                                 1.0f,
                                 0, tagStr, null);
             _openGraph_Cli.AddTriangle(3, pts[0], pts[3], pts[2],
-                                new CColor_Cli((byte)123, (byte)0, (byte)0),
+                                new CColor_Cli(123, 0, 0),
                                 colorOutline,
                                 1.0f,
                                 0, tagStr, null);
             _openGraph_Cli.AddTriangle(4, pts[2], pts[3], pts[1],
-                                new CColor_Cli((byte)225, (byte)0, (byte)0),
+                                new CColor_Cli(225, 0, 0),
                                 colorOutline,
                                 1.0f,
                                 0, tagStr, null);
@@ -448,16 +448,16 @@ namespace OpenGraphWpfClient
             list.Add(5);
             list.Add(6);
             List<CIdentity_Cli> pIDs = new List<CIdentity_Cli> ();
-            _openGraph_Cli.AddTriangles (ref pIDs, list, pt1, pt2, pt3, new CColor_Cli((byte)0, (byte)0, (byte)255), colorOutline, 0.5f, 0, tagStr, null);
+            _openGraph_Cli.AddTriangles (ref pIDs, list, pt1, pt2, pt3, new CColor_Cli(0, 0, 255), colorOutline, 0.5f, 0, tagStr, null);
 
 
             // Each label sits at its triangle's centroid, the mean of its three vertices. For
             // triangle 5 that is (-0.767, 0.733, 1) and for triangle 6 it is (0.567, 0.067, 1).
             _openGraph_Cli.AddText(5, 0, new CPointf_Cli ((-1.5 + 1.2 - 2) / 3.0, (-1.5 + 1.5 + 2.2) / 3.0, 1.0), "5",
-                              new CColor_Cli ((byte)125, (byte)123, (byte)0), colorOutline,
+                              new CColor_Cli (125, 123, 0), colorOutline,
                               CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
             _openGraph_Cli.AddText(6, 0, new CPointf_Cli((-1.5 + 1.2 + 2) / 3.0, (-1.5 + 1.5 + 0.2) / 3.0, 1.0), "6",
-                      new CColor_Cli ((byte)125, (byte)123, (byte)0), colorOutline,
+                      new CColor_Cli (125, 123, 0), colorOutline,
                       CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
 
             _openGraph_Cli.Render();
@@ -499,7 +499,7 @@ namespace OpenGraphWpfClient
         private void DrawQuads_Click(object sender, RoutedEventArgs e)
         {
 
-            CColor_Cli colorOutline = new CColor_Cli((byte)123, (byte)0, (byte)255);
+            CColor_Cli colorOutline = new CColor_Cli(123, 0, 255);
             string tagStr = "";
 
             // BoxPts writes into existing elements, so all eight points are created first.
@@ -519,34 +519,34 @@ namespace OpenGraphWpfClient
                             pts[0], // left up
                             pts[4], // left down
                             pts[5], // right down
-                            new CColor_Cli((byte)65, (byte)0, (byte)0), colorOutline, 1.0f, 0, tagStr, null);
+                            new CColor_Cli(65, 0, 0), colorOutline, 1.0f, 0, tagStr, null);
 
             _openGraph_Cli.AddQuad(2, pts[3], // right up
                             pts[2], // left up
                             pts[6], // left down
                             pts[7], // right down
-                            new CColor_Cli((byte)65, (byte)0, (byte)0), colorOutline, 1.0f, 0, tagStr, null);
+                            new CColor_Cli(65, 0, 0), colorOutline, 1.0f, 0, tagStr, null);
 
             _openGraph_Cli.AddQuad(3, pts[2], // right up
                             pts[1], // left up
                             pts[5], // left down
                             pts[6], // right down
-                            new CColor_Cli((byte)123, (byte)0, (byte)0), colorOutline, 1.0f, 0, tagStr, null);
+                            new CColor_Cli(123, 0, 0), colorOutline, 1.0f, 0, tagStr, null);
             _openGraph_Cli.AddQuad(4, pts[0], // right up
                              pts[3], // left up
                              pts[7], // left down
                              pts[4], // right down
-                             new CColor_Cli((byte)123, (byte)0, (byte)0), colorOutline, 1.0f, 0, tagStr, null);
+                             new CColor_Cli(123, 0, 0), colorOutline, 1.0f, 0, tagStr, null);
             _openGraph_Cli.AddQuad(5, pts[0], // right up
                              pts[1], // left up
                              pts[2], // left down
                              pts[3], // right down
-                             new CColor_Cli((byte)225, (byte)0, (byte)0), colorOutline, 1.0f, 0, tagStr, null);
+                             new CColor_Cli(225, 0, 0), colorOutline, 1.0f, 0, tagStr, null);
             _openGraph_Cli.AddQuad(6, pts[7], // right up
                              pts[6], // left up
                              pts[5], // left down
                              pts[4], // right down
-                             new CColor_Cli((byte)225, (byte)0, (byte)0), colorOutline, 1.0f, 0, tagStr, null);
+                             new CColor_Cli(225, 0, 0), colorOutline, 1.0f, 0, tagStr, null);
 
 
             // Two quads at z = 10 share the edge x = 0. One spans x -1.5..0 and the other 0..1.5,
@@ -571,14 +571,14 @@ namespace OpenGraphWpfClient
             list.Add(7);
             list.Add(8);
             List<CIdentity_Cli> pIDs = new List<CIdentity_Cli>(); 
-            _openGraph_Cli.AddQuads(ref pIDs, list, pt1, pt2, pt3, pt4, new CColor_Cli((byte)0, (byte)0, (byte)255), colorOutline, 0.5f, 0, tagStr, null);
+            _openGraph_Cli.AddQuads(ref pIDs, list, pt1, pt2, pt3, pt4, new CColor_Cli(0, 0, 255), colorOutline, 0.5f, 0, tagStr, null);
 
             // The labels sit at the two quad centres, x = -0.75 and x = 0.75.
             _openGraph_Cli.AddText(7,  0, new CPointf_Cli (-0.75 , 0, 10), "7",
-                              new CColor_Cli ((byte)125, (byte)123, (byte)0), colorOutline,
+                              new CColor_Cli (125, 123, 0), colorOutline,
                               CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
             _openGraph_Cli.AddText(8, 0, new CPointf_Cli(0.75, 0, 10), "8",
-                      new CColor_Cli ((byte)125, (byte)123, (byte)0), colorOutline,
+                      new CColor_Cli (125, 123, 0), colorOutline,
                       CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
 
             _openGraph_Cli.Render();
@@ -600,7 +600,7 @@ namespace OpenGraphWpfClient
             for (int k = 0; k < 4; k++)
             {
                 CColor_Cli color = new CColor_Cli((byte)rnd.Next(0, 256), (byte)rnd.Next(0, 256), (byte)rnd.Next(0, 256));
-                CColor_Cli colorOutline = new CColor_Cli((byte)255, (byte)0, (byte)0);
+                CColor_Cli colorOutline = new CColor_Cli(255, 0, 0);
 
                 List<CPointf_Cli>  pts = new List<CPointf_Cli> ();
                 List<int> list = new List<int> ();
@@ -612,7 +612,7 @@ namespace OpenGraphWpfClient
                 {
                     double fX = rnd.Next(1, 3000) % m_nCx;
                     double fY = rnd.Next(1, 3000) % m_nCy;
-                    double fZ = (double)0;
+                    double fZ = 0;
 
                     string str;
                     int id = k * 10 + i + 1;
@@ -620,20 +620,20 @@ namespace OpenGraphWpfClient
 
                     if ((i % 2) == 0)
                     {
-                        _openGraph_Cli.AddWindowText(id, 0, new CPointf_Cli((double)fX, (double)fY, (double)fZ), str,
-                            new CColor_Cli ((byte)125, (byte)123, (byte)0),
+                        _openGraph_Cli.AddWindowText(id, 0, new CPointf_Cli(fX, fY, fZ), str,
+                            new CColor_Cli (125, 123, 0),
                             colorOutline,
                             CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
                     }
                     else
                     {
-                        _openGraph_Cli.AddWindowText(id, nFontID, new CPointf_Cli((double)fX, (double)fY, (double)fZ), str,
-                            new CColor_Cli ((byte)0, (byte)123, (byte)123),
+                        _openGraph_Cli.AddWindowText(id, nFontID, new CPointf_Cli(fX, fY, fZ), str,
+                            new CColor_Cli (0, 123, 123),
 		                    colorOutline,
 		                    CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
                     }
                     list.Add(k * 10 + i + 1);
-                    pts.Add(new CPointf_Cli ((double)fX, (double)fY, (double)fZ));
+                    pts.Add(new CPointf_Cli (fX, fY, fZ));
                 }
 
                   List<CIdentity_Cli> pIDs = new List<CIdentity_Cli>();
@@ -643,15 +643,15 @@ namespace OpenGraphWpfClient
             // window coordinates: x in [0, m_nCx - 1], y in [0, m_nCy - 1], z = 0
             _openGraph_Cli.AddWindowNode(99999, new CPointf_Cli (m_nCx / 2, m_nCy / 2, 0),     // position
                     10,          // size
-                    new CColor_Cli ((byte)255, (byte)255, (byte)0), // color
-                    new CColor_Cli ((byte)0, (byte)255, (byte)255), // outline color
+                    new CColor_Cli (255, 255, 0), // color
+                    new CColor_Cli (0, 255, 255), // outline color
                     0,            // flags
                     null,         // tag content
                     null);        // tag outline color
 
             _openGraph_Cli.AddWindowText(99999, 0, new CPointf_Cli(m_nCx / 2, m_nCy / 2, 0), "99999",
-                                  new CColor_Cli ((byte)255, (byte)0, (byte)0),
-                                  new CColor_Cli ((byte)0, (byte)255, (byte)0),
+                                  new CColor_Cli (255, 0, 0),
+                                  new CColor_Cli (0, 255, 0),
                                   CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
             _openGraph_Cli.Render();
         }
@@ -671,7 +671,7 @@ namespace OpenGraphWpfClient
             for (int k = 0; k < 10; k++)
             {
                 CColor_Cli color = new CColor_Cli((byte)rnd.Next(0, 256), (byte)rnd.Next(0, 256), (byte)rnd.Next(0, 256));
-                CColor_Cli colorOutline = new CColor_Cli((byte)255, (byte)0, (byte)0);
+                CColor_Cli colorOutline = new CColor_Cli(255, 0, 0);
 
                 List<CPointf_Cli> pt1 = new List<CPointf_Cli> ();
                 List<CPointf_Cli> pt2 = new List<CPointf_Cli> ();
@@ -687,23 +687,23 @@ namespace OpenGraphWpfClient
                 {
                     double fX = rnd.Next(1, 3000) % m_nCx;
                     double fY = rnd.Next(1, 3000) % m_nCy;
-                    double fZ = (double)0;
+                    double fZ = 0;
                     // Subtracting 300 and taking the absolute value mirrors values below 300. With
                     // a width of 650 the end x therefore falls in 0..349: 100 and 500 both give
                     // 200.
                     double fX1 = Math.Abs(rnd.Next(1, 3000) % m_nCx - 300);
                     double fY1 = Math.Abs(rnd.Next(1, 3000) % m_nCy - 20);
-                    double fZ1 = (double)0;
+                    double fZ1 = 0;
 
                     int id = k * 2 + i + 1;
                     list.Add(id);
-                    pt1.Add(new CPointf_Cli((double)fX, (double)fY, (double)fZ));
-                    pt2.Add(new CPointf_Cli((double)fX1, (double)fY1, (double)fZ1));
+                    pt1.Add(new CPointf_Cli(fX, fY, fZ));
+                    pt2.Add(new CPointf_Cli(fX1, fY1, fZ1));
 
                     string str = string.Format("{0}", id);
                     CPointf_Cli ptMid = new CPointf_Cli ((pt1[i].X + pt2[i].X) / 2, (pt1[i].Y + pt2[i].Y) / 2, (pt1[i].Z + pt2[i].Z) / 2);
                     _openGraph_Cli.AddWindowText(id, 0, ptMid, str,
-                                            new CColor_Cli ((byte)125, (byte)123, (byte)0), // text color
+                                            new CColor_Cli (125, 123, 0), // text color
                                             colorOutline,                           // text outline color
                                             CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
                 }
@@ -722,8 +722,8 @@ namespace OpenGraphWpfClient
 
             _openGraph_Cli.AddWindowLine(1, pts[0], pts[1], // position
                     3, // width
-                    new CColor_Cli ((byte)255, (byte)0, (byte)0), // color
-                    new CColor_Cli ((byte)255, (byte)255, (byte)0), // outline color
+                    new CColor_Cli (255, 0, 0), // color
+                    new CColor_Cli (255, 255, 0), // outline color
                     0, // flags
                     "",  // tag
                     null);        // tag outline color
@@ -731,8 +731,8 @@ namespace OpenGraphWpfClient
 
             _openGraph_Cli.AddWindowLine(2, pts[1], pts[2], // position
                     3, // width
-                    new CColor_Cli ((byte)255, (byte)0, (byte)0), // color
-                    new CColor_Cli ((byte)255, (byte)255, (byte)0), // outline color
+                    new CColor_Cli (255, 0, 0), // color
+                    new CColor_Cli (255, 255, 0), // outline color
                     0, // flags
                     "",  // tag
                     null);        // tag outline color
@@ -740,8 +740,8 @@ namespace OpenGraphWpfClient
 
             _openGraph_Cli.AddWindowLine(3, pts[2], pts[3], // position
                     3,          // width
-                    new CColor_Cli ((byte)255, (byte)0, (byte)0), // color
-                    new CColor_Cli ((byte)255, (byte)255, (byte)0), // outline color
+                    new CColor_Cli (255, 0, 0), // color
+                    new CColor_Cli (255, 255, 0), // outline color
                     0,            // flags
                     "",         // tag
                     null);        // tag outline color
@@ -749,8 +749,8 @@ namespace OpenGraphWpfClient
 
             _openGraph_Cli.AddWindowLine(4, pts[3], pts[0], // position
                     3,          // width
-                    new CColor_Cli ((byte)255, (byte)0, (byte)0), // color
-                    new CColor_Cli ((byte)255, (byte)255, (byte)0), // outline color
+                    new CColor_Cli (255, 0, 0), // color
+                    new CColor_Cli (255, 255, 0), // outline color
                     0,            // flags
                     "",         // tag
                     null);        // tag outline color
@@ -767,11 +767,11 @@ namespace OpenGraphWpfClient
             CPointf_Cli[] pts = {new CPointf_Cli(m_nCx / 8, m_nCy / 8, 0) , new CPointf_Cli(m_nCx / 1.5, m_nCy / 8, 0),
 				new CPointf_Cli(m_nCx / 2, m_nCy / 2, 0) };
 
-            CColor_Cli colorOutline = new CColor_Cli((byte)255, (byte)255, (byte)0);
+            CColor_Cli colorOutline = new CColor_Cli(255, 255, 0);
             string tagStr = "";
 
             _openGraph_Cli.AddWindowTriangle(1, pts[0], pts[1], pts[2],
-                            new CColor_Cli((byte)123, (byte)0, (byte)123),
+                            new CColor_Cli(123, 0, 123),
 		                    colorOutline,
 		                    1.0f,
 		                    0, tagStr, null);
@@ -793,7 +793,7 @@ namespace OpenGraphWpfClient
             // Ids 2 and 3 follow triangle 1, which was added above.
             List<int> list = new List<int>(); list.Add(2); list.Add(3);
             List<CIdentity_Cli> pIDs = new List<CIdentity_Cli>(); 
-            _openGraph_Cli.AddWindowTriangles(ref pIDs, list, pt1, pt2, pt3, new CColor_Cli((byte)123, (byte)123, (byte)123), colorOutline, 0.5f, 0, tagStr, null);
+            _openGraph_Cli.AddWindowTriangles(ref pIDs, list, pt1, pt2, pt3, new CColor_Cli(123, 123, 123), colorOutline, 0.5f, 0, tagStr, null);
 
             _openGraph_Cli.Render();
         }
@@ -807,11 +807,11 @@ namespace OpenGraphWpfClient
                                 new CPointf_Cli(m_nCx - 25, m_nCy - 25, 0), new CPointf_Cli(25, m_nCy - 25, 0) };
 
 
-            CColor_Cli colorOutline = new CColor_Cli((byte)255, (byte)255, (byte)0);
+            CColor_Cli colorOutline = new CColor_Cli(255, 255, 0);
             string tagStr = "";
 
             _openGraph_Cli.AddWindowQuad(1, pts[0], pts[1], pts[2], pts[3],
-                                new CColor_Cli((byte)123, (byte)0, (byte)123),
+                                new CColor_Cli(123, 0, 123),
                                 colorOutline,
                                 0.5f,
                                 0, tagStr, null);
@@ -839,7 +839,7 @@ namespace OpenGraphWpfClient
             List<CIdentity_Cli> pIDs = new List<CIdentity_Cli>(); 
             // Two quads, one spanning x 50..m_nCx/3 and the other 2*m_nCx/3..m_nCx-50, both
             // spanning y 50..m_nCy-50.
-            _openGraph_Cli.AddWindowQuads(ref pIDs, list, pt1, pt2, pt3, pt4, new CColor_Cli((byte)123, (byte)123, (byte)123), colorOutline, 0.5f, 0, tagStr, null);
+            _openGraph_Cli.AddWindowQuads(ref pIDs, list, pt1, pt2, pt3, pt4, new CColor_Cli(123, 123, 123), colorOutline, 0.5f, 0, tagStr, null);
 
             _openGraph_Cli.Render();
         }
