@@ -448,8 +448,8 @@ namespace OpenGraphWinformClient
 				point.X = e.X;
 				point.Y = e.Y;
 				// Move events are forwarded only while the left button is held, always with the
-				// flag 0x0001. Mouse down passes 0x0000.
-				uint nFlags = 0x0001;
+				// flag MK_LBUTTON. Mouse down passes 0x0000.
+				uint nFlags = (uint)MK_Flags.MK_LBUTTON;
 				if (_openGraph_Cli != null)
 					_openGraph_Cli.OnMouseMove(nFlags, point);
 			}
@@ -828,7 +828,7 @@ namespace OpenGraphWinformClient
 					else
 						_openGraph_Cli.AddWindowText(node_id, font_id, new CPointf_Cli(dX, dY, dZ), str_text, new CColor_Cli(0, 123, 123),
 							text_color, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
-					cur_nids.Add(j * 10 + i + 1);
+					cur_nids.Add(node_id);
 					cur_pts.Add(new CPointf_Cli(dX, dY, dZ));
 				}
 				List<CIdentity_Cli> it = new List<CIdentity_Cli>();

@@ -85,8 +85,8 @@ namespace OpenGraphWpfClient
                 CPoint_Cli pointIn = new CPoint_Cli();
                 pointIn.X = e.X;
                 pointIn.Y = e.Y;
-                // Drags send the flag 0x0001, while the press in Delegate_MouseDown sends 0x0000.
-                uint modKeyIn = 0x0001;
+                // Drags send MK_LBUTTON, while the press in Delegate_MouseDown sends 0x0000.
+                uint modKeyIn = (uint)MK_Flags.MK_LBUTTON;
                 if (_openGraph_Cli != null)
                     _openGraph_Cli.OnMouseMove(modKeyIn, pointIn);
             }
@@ -445,7 +445,7 @@ namespace OpenGraphWpfClient
                         _openGraph_Cli.AddWindowText(id, fontID, new CPointf_Cli(x, y, z),
                             tip, new CColor_Cli(0, 123, 123), nodeBoundaryColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
 
-                    ptIDSet.Add(round * 10 + k + 1);
+                    ptIDSet.Add(id);
                     ptSet.Add(new CPointf_Cli(x, y, z));
                 }
                 List<CIdentity_Cli> nodeIdentitySet = new List<CIdentity_Cli>();

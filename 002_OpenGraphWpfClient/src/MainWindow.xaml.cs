@@ -300,7 +300,7 @@ namespace OpenGraphWpfClient
                     }
 
                     // Each node gets the same id as its text label.
-                    list.Add(k * 40 + i + 1);
+                    list.Add(id);
                     pts.Add(new CPointf_Cli (fX, fY, fZ));
                 }
 
@@ -632,7 +632,7 @@ namespace OpenGraphWpfClient
 		                    colorOutline,
 		                    CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
                     }
-                    list.Add(k * 10 + i + 1);
+                    list.Add(id);
                     pts.Add(new CPointf_Cli (fX, fY, fZ));
                 }
 
