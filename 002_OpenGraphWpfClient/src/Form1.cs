@@ -247,7 +247,7 @@ namespace OpenGraphWpfClient
                 CColor_Cli textColor = new CColor_Cli(255, 0, 0);
                 List<CPointf_Cli> ptStartSet = new List<CPointf_Cli>();
                 List<CPointf_Cli> ptEndSet = new List<CPointf_Cli>();
-                List<int> lineSet = new List<int>();
+                List<int> lineIDSet = new List<int>();
                 int lineType = rand.Next(0, 256)%8;
                 String tag = String.Format("Tag_{0}", round);
                 for (int k = 0; k < 10; k++)
@@ -263,7 +263,7 @@ namespace OpenGraphWpfClient
                     double endZ = (rand.Next(0, 256) / 256.0 - 0.4) * 4;
 
                     int id = round * 10 + k + 1;
-                    lineSet.Add(id);
+                    lineIDSet.Add(id);
                     ptStartSet.Add(new CPointf_Cli(startX, startY, startZ));
                     ptEndSet.Add(new CPointf_Cli(endX, endY, endZ));
                     String tip;
@@ -274,7 +274,7 @@ namespace OpenGraphWpfClient
                     _openGraph_Cli.AddText(id, 0, textPt, tip, new CColor_Cli(255, 0, 0), textColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
                 }
                 List<CIdentity_Cli> lineIdentitySet = new List<CIdentity_Cli>();
-                _openGraph_Cli.AddLines(ref lineIdentitySet, lineSet, ptStartSet, ptEndSet, lineType, lineColor, textColor, 0, tag, null);
+                _openGraph_Cli.AddLines(ref lineIdentitySet, lineIDSet, ptStartSet, ptEndSet, lineType, lineColor, textColor, 0, tag, null);
             }
             // This adds a fixed line along the X axis from -2 to 2, with id 99999, outside the 1
             // to 300 range used above.
@@ -296,38 +296,38 @@ namespace OpenGraphWpfClient
                     new CPointf_Cli(-0.5, 0, 0.5), 
                     new CPointf_Cli(0, 2, 0)
             };
-            CColor_Cli color1 = new CColor_Cli(255, 255, 0);
+            CColor_Cli outerColor = new CColor_Cli(255, 255, 0);
             String tag = "";
-            _openGraph_Cli.AddTriangle(1, ptSet[0], ptSet[1], ptSet[2], new CColor_Cli(123, 0, 123), color1, 1.0f, 0, tag, null);
-            _openGraph_Cli.AddTriangle(2, ptSet[0], ptSet[1], ptSet[3], new CColor_Cli(65, 0, 0), color1, 1.0f, 0, tag, null);
-            _openGraph_Cli.AddTriangle(3, ptSet[0], ptSet[3], ptSet[2], new CColor_Cli(123, 0, 0), color1, 1.0f, 0, tag, null);
-            _openGraph_Cli.AddTriangle(4, ptSet[2], ptSet[3], ptSet[1], new CColor_Cli(225, 0, 0), color1, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddTriangle(1, ptSet[0], ptSet[1], ptSet[2], new CColor_Cli(123, 0, 123), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddTriangle(2, ptSet[0], ptSet[1], ptSet[3], new CColor_Cli(65, 0, 0), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddTriangle(3, ptSet[0], ptSet[3], ptSet[2], new CColor_Cli(123, 0, 0), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddTriangle(4, ptSet[2], ptSet[3], ptSet[1], new CColor_Cli(225, 0, 0), outerColor, 1.0f, 0, tag, null);
 
             // The i-th entries of the three corner lists and of triangleIDSet together describe
             // one triangle. Both triangles share their first two corners and differ only in the
             // third.
-            List<CPointf_Cli> ptStart0Set = new List<CPointf_Cli>();
-            ptStart0Set.Add(new CPointf_Cli(-1.5, -1.5, 1.0));
-            ptStart0Set.Add(new CPointf_Cli(-1.5, -1.5, 1.0));
-            List<CPointf_Cli> ptStart1Set = new List<CPointf_Cli>();
-            ptStart1Set.Add(new CPointf_Cli(1.2, 1.5, 1.0));
-            ptStart1Set.Add(new CPointf_Cli(1.2, 1.5, 1.0));
+            List<CPointf_Cli> ptCorner0Set = new List<CPointf_Cli>();
+            ptCorner0Set.Add(new CPointf_Cli(-1.5, -1.5, 1.0));
+            ptCorner0Set.Add(new CPointf_Cli(-1.5, -1.5, 1.0));
+            List<CPointf_Cli> ptCorner1Set = new List<CPointf_Cli>();
+            ptCorner1Set.Add(new CPointf_Cli(1.2, 1.5, 1.0));
+            ptCorner1Set.Add(new CPointf_Cli(1.2, 1.5, 1.0));
 
-            List<CPointf_Cli> ptStart2Set = new List<CPointf_Cli>();
-            ptStart2Set.Add(new CPointf_Cli(-2.0, 2.2, 1.0));
-            ptStart2Set.Add(new CPointf_Cli(2.0, 0.2, 1.0));
+            List<CPointf_Cli> ptCorner2Set = new List<CPointf_Cli>();
+            ptCorner2Set.Add(new CPointf_Cli(-2.0, 2.2, 1.0));
+            ptCorner2Set.Add(new CPointf_Cli(2.0, 0.2, 1.0));
 
             List<int> triangleIDSet = new List<int>();
             triangleIDSet.Add(5);
             triangleIDSet.Add(6);
 
             List<CIdentity_Cli> triangleIdentitySet = new List<CIdentity_Cli>();
-            _openGraph_Cli.AddTriangles(ref triangleIdentitySet, triangleIDSet, ptStart0Set, ptStart1Set, ptStart2Set, new CColor_Cli(0, 0, 255), color1, 0.5f, 0, tag, null);
+            _openGraph_Cli.AddTriangles(ref triangleIdentitySet, triangleIDSet, ptCorner0Set, ptCorner1Set, ptCorner2Set, new CColor_Cli(0, 0, 255), outerColor, 0.5f, 0, tag, null);
             // Each label sits at its triangle's centroid. For triangle 5 this is ((-1.5 + 1.2 -
             // 2.0) / 3, (-1.5 + 1.5 + 2.2) / 3, 1.0) = (-0.7667, 0.7333, 1.0). Triangle 6 gives
             // (0.5667, 0.0667, 1.0) the same way.
-            _openGraph_Cli.AddText(5, 0, new CPointf_Cli(-0.7666666666666666, 0.7333333333333334, 1.0), "5", new CColor_Cli(125, 123, 0), color1, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
-            _openGraph_Cli.AddText(6, 0, new CPointf_Cli(0.5666666666666667, 0.06666666666666667, 1.0), "6", new CColor_Cli(125, 123, 0), color1, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
+            _openGraph_Cli.AddText(5, 0, new CPointf_Cli(-0.7666666666666666, 0.7333333333333334, 1.0), "5", new CColor_Cli(125, 123, 0), outerColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
+            _openGraph_Cli.AddText(6, 0, new CPointf_Cli(0.5666666666666667, 0.06666666666666667, 1.0), "6", new CColor_Cli(125, 123, 0), outerColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
             _openGraph_Cli.Render();
         }
 
@@ -371,44 +371,44 @@ namespace OpenGraphWpfClient
             String tag = "";
             // BoxPts writes into existing elements and never creates them, so all eight entries
             // are filled first.
-            CPointf_Cli[] ptSet1 = new CPointf_Cli[8];
+            CPointf_Cli[] ptSet = new CPointf_Cli[8];
             for (int i = 0; i < 8; i++)
-                ptSet1[i] = new CPointf_Cli(0, 0, 0);
+                ptSet[i] = new CPointf_Cli(0, 0, 0);
 
-            BoxPts(ref ptSet1, new CPointf_Cli(0, 0, 0), 0.5, 2, 1);
+            BoxPts(ref ptSet, new CPointf_Cli(0, 0, 0), 0.5, 2, 1);
 
             // These are the faces of the box built above: 1 at +Y, 2 at -Y, 3 at -X, 4 at +X, 5 at
             // +Z and 6 at -Z. Face 6 lists corners 4 to 7 in reverse order.
-            _openGraph_Cli.AddQuad(1, ptSet1[1], ptSet1[0], ptSet1[4], ptSet1[5], new CColor_Cli(65, 0, 0), outerColor, 1.0f, 0, tag, null);
-            _openGraph_Cli.AddQuad(2, ptSet1[3], ptSet1[2], ptSet1[6], ptSet1[7], new CColor_Cli(65, 0, 0), outerColor, 1.0f, 0, tag, null);
-            _openGraph_Cli.AddQuad(3, ptSet1[2], ptSet1[1], ptSet1[5], ptSet1[6], new CColor_Cli(123, 0, 0), outerColor, 1.0f, 0, tag, null);
-            _openGraph_Cli.AddQuad(4, ptSet1[0], ptSet1[3], ptSet1[7], ptSet1[4], new CColor_Cli(123, 0, 0), outerColor, 1.0f, 0, tag, null);
-            _openGraph_Cli.AddQuad(5, ptSet1[0], ptSet1[1], ptSet1[2], ptSet1[3], new CColor_Cli(225, 0, 0), outerColor, 1.0f, 0, tag, null);
-            _openGraph_Cli.AddQuad(6, ptSet1[7], ptSet1[6], ptSet1[5], ptSet1[4], new CColor_Cli(225, 0, 0), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddQuad(1, ptSet[1], ptSet[0], ptSet[4], ptSet[5], new CColor_Cli(65, 0, 0), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddQuad(2, ptSet[3], ptSet[2], ptSet[6], ptSet[7], new CColor_Cli(65, 0, 0), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddQuad(3, ptSet[2], ptSet[1], ptSet[5], ptSet[6], new CColor_Cli(123, 0, 0), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddQuad(4, ptSet[0], ptSet[3], ptSet[7], ptSet[4], new CColor_Cli(123, 0, 0), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddQuad(5, ptSet[0], ptSet[1], ptSet[2], ptSet[3], new CColor_Cli(225, 0, 0), outerColor, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddQuad(6, ptSet[7], ptSet[6], ptSet[5], ptSet[4], new CColor_Cli(225, 0, 0), outerColor, 1.0f, 0, tag, null);
 
             // These lists are parallel: index 0 holds the four corners of quad 7 and index 1 those
             // of quad 8. Both quads lie at z = 10, spanning x from -1.5 to 0 and from 0 to 1.5.
-            List<CPointf_Cli> ptStart0Set = new List<CPointf_Cli>();
-            ptStart0Set.Add(new CPointf_Cli(-1.5, -1.5, 10));
-            ptStart0Set.Add(new CPointf_Cli(0, -1.5, 10));
-            List<CPointf_Cli> ptStart1Set = new List<CPointf_Cli>();
-            ptStart1Set.Add(new CPointf_Cli(0, -1.5, 10));
-            ptStart1Set.Add(new CPointf_Cli(1.5, -1.5, 10));
+            List<CPointf_Cli> ptCorner0Set = new List<CPointf_Cli>();
+            ptCorner0Set.Add(new CPointf_Cli(-1.5, -1.5, 10));
+            ptCorner0Set.Add(new CPointf_Cli(0, -1.5, 10));
+            List<CPointf_Cli> ptCorner1Set = new List<CPointf_Cli>();
+            ptCorner1Set.Add(new CPointf_Cli(0, -1.5, 10));
+            ptCorner1Set.Add(new CPointf_Cli(1.5, -1.5, 10));
 
-            List<CPointf_Cli> ptStart2Set = new List<CPointf_Cli>();
-            ptStart2Set.Add(new CPointf_Cli(0, 1.5, 10));
-            ptStart2Set.Add(new CPointf_Cli(1.5, 1.5, 10));
+            List<CPointf_Cli> ptCorner2Set = new List<CPointf_Cli>();
+            ptCorner2Set.Add(new CPointf_Cli(0, 1.5, 10));
+            ptCorner2Set.Add(new CPointf_Cli(1.5, 1.5, 10));
 
-            List<CPointf_Cli> ptStart3Set = new List<CPointf_Cli>();
-            ptStart3Set.Add(new CPointf_Cli(-1.5, 1.5, 10));
-            ptStart3Set.Add(new CPointf_Cli(0, 1.5, 10));
+            List<CPointf_Cli> ptCorner3Set = new List<CPointf_Cli>();
+            ptCorner3Set.Add(new CPointf_Cli(-1.5, 1.5, 10));
+            ptCorner3Set.Add(new CPointf_Cli(0, 1.5, 10));
 
             List<int> quadIDSet = new List<int>();
             quadIDSet.Add(7);
             quadIDSet.Add(8);
 
             List<CIdentity_Cli> quadIdentitySet = new List<CIdentity_Cli>();
-            _openGraph_Cli.AddQuads(ref quadIdentitySet, quadIDSet, ptStart0Set, ptStart1Set, ptStart2Set, ptStart3Set, new CColor_Cli(0, 0, 255), outerColor, 0.5f, 0, tag, null);
+            _openGraph_Cli.AddQuads(ref quadIdentitySet, quadIDSet, ptCorner0Set, ptCorner1Set, ptCorner2Set, ptCorner3Set, new CColor_Cli(0, 0, 255), outerColor, 0.5f, 0, tag, null);
             // The labels sit at the centres of quads 7 and 8.
             _openGraph_Cli.AddText(7, 0, new CPointf_Cli(-0.75, 0, 10), "7", new CColor_Cli(125, 123, 0), outerColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
             _openGraph_Cli.AddText(8, 0, new CPointf_Cli(0.75, 0, 10), "8", new CColor_Cli(125, 123, 0), outerColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
@@ -470,7 +470,7 @@ namespace OpenGraphWpfClient
                 CColor_Cli textColor = new CColor_Cli(255, 0, 0);
                 List<CPointf_Cli> ptStartSet = new List<CPointf_Cli>();
                 List<CPointf_Cli> ptEndSet = new List<CPointf_Cli>();
-                List<int> lineIdentitySet = new List<int>();
+                List<int> lineIDSet = new List<int>();
                 int lineType = rand.Next(0, 256)%8;
                 String tag = String.Format("Tag_{0}", round);
                 for (int k = 0; k < 2; k++)
@@ -488,7 +488,7 @@ namespace OpenGraphWpfClient
 
                     // Ids run from 1 to 20 across ten rounds of two lines each.
                     int id = round * 2 + k + 1;
-                    lineIdentitySet.Add(id);
+                    lineIDSet.Add(id);
                     ptStartSet.Add(new CPointf_Cli(startX, startY, startZ));
                     ptEndSet.Add(new CPointf_Cli(endX, endY, endZ));
                     String tip;
@@ -497,8 +497,8 @@ namespace OpenGraphWpfClient
                     _openGraph_Cli.AddWindowText(id, 0, textPt, tip, new CColor_Cli(125, 123, 0), textColor, CTextAlignment_Cli.ALIGN_LEFT | CTextAlignment_Cli.ALIGN_BOTTOM, CStatus_Cli.STATUS_UNSELECTED);
                 }
 
-                List<CIdentity_Cli> detailIdentitySet = new List<CIdentity_Cli>();
-                _openGraph_Cli.AddWindowLines(ref detailIdentitySet, lineIdentitySet, ptStartSet, ptEndSet, lineType, lineColor, textColor, 0, tag, null);
+                List<CIdentity_Cli> lineIdentitySet = new List<CIdentity_Cli>();
+                _openGraph_Cli.AddWindowLines(ref lineIdentitySet, lineIDSet, ptStartSet, ptEndSet, lineType, lineColor, textColor, 0, tag, null);
             }
 
             // The frame is 5 in from the left and top edges and 10 in from the right and bottom.
@@ -526,26 +526,26 @@ namespace OpenGraphWpfClient
                 new CPointf_Cli(m_nCx/1.5, m_nCy/8, 0), 
                 new CPointf_Cli(m_nCx/2, m_nCy/2, 0), 
             };
-            CColor_Cli color1 = new CColor_Cli(255, 255, 0);
+            CColor_Cli outerColor = new CColor_Cli(255, 255, 0);
             String tag = "";
-            _openGraph_Cli.AddWindowTriangle(1, ptSet[0], ptSet[1], ptSet[2], new CColor_Cli(123, 0, 123), color1, 1.0f, 0, tag, null);
+            _openGraph_Cli.AddWindowTriangle(1, ptSet[0], ptSet[1], ptSet[2], new CColor_Cli(123, 0, 123), outerColor, 1.0f, 0, tag, null);
 
-            List<CPointf_Cli> ptStart0Set = new List<CPointf_Cli>();
-            ptStart0Set.Add(new CPointf_Cli(m_nCx / 4, m_nCy / 1.1, 0));
-            ptStart0Set.Add(new CPointf_Cli(m_nCx / 1.5, m_nCy / 1.1, 0));
-            List<CPointf_Cli> ptStart1Set = new List<CPointf_Cli>();
-            ptStart1Set.Add(new CPointf_Cli(m_nCx / 2, m_nCy / 5, 0));
-            ptStart1Set.Add(new CPointf_Cli(m_nCx / 4, m_nCy / 4, 0));
+            List<CPointf_Cli> ptCorner0Set = new List<CPointf_Cli>();
+            ptCorner0Set.Add(new CPointf_Cli(m_nCx / 4, m_nCy / 1.1, 0));
+            ptCorner0Set.Add(new CPointf_Cli(m_nCx / 1.5, m_nCy / 1.1, 0));
+            List<CPointf_Cli> ptCorner1Set = new List<CPointf_Cli>();
+            ptCorner1Set.Add(new CPointf_Cli(m_nCx / 2, m_nCy / 5, 0));
+            ptCorner1Set.Add(new CPointf_Cli(m_nCx / 4, m_nCy / 4, 0));
 
-            List<CPointf_Cli> ptStart2Set = new List<CPointf_Cli>();
-            ptStart2Set.Add(new CPointf_Cli(10, 10, 0));
-            ptStart2Set.Add(new CPointf_Cli(m_nCx / 3, m_nCy / 8, 0));
+            List<CPointf_Cli> ptCorner2Set = new List<CPointf_Cli>();
+            ptCorner2Set.Add(new CPointf_Cli(10, 10, 0));
+            ptCorner2Set.Add(new CPointf_Cli(m_nCx / 3, m_nCy / 8, 0));
 
             List<CIdentity_Cli> triangleIdentitySet = new List<CIdentity_Cli>();
             List<int> triangleIDSet = new List<int>();
             triangleIDSet.Add(2);
             triangleIDSet.Add(3);
-            _openGraph_Cli.AddWindowTriangles(ref triangleIdentitySet, triangleIDSet, ptStart0Set, ptStart1Set, ptStart2Set, new CColor_Cli(123, 123, 123), color1, 0.5f, 0, tag, null);
+            _openGraph_Cli.AddWindowTriangles(ref triangleIdentitySet, triangleIDSet, ptCorner0Set, ptCorner1Set, ptCorner2Set, new CColor_Cli(123, 123, 123), outerColor, 0.5f, 0, tag, null);
             _openGraph_Cli.Render();
         }
 
@@ -558,34 +558,34 @@ namespace OpenGraphWpfClient
                 new CPointf_Cli(m_nCx-25, m_nCy-25, 0),
                 new CPointf_Cli(25, m_nCy-25, 0)
             };
-            CColor_Cli color1 = new CColor_Cli(255, 255, 0);
+            CColor_Cli outerColor = new CColor_Cli(255, 255, 0);
             String tag = "";
-            _openGraph_Cli.AddWindowQuad(1, ptSet[0], ptSet[1], ptSet[2], ptSet[3], new CColor_Cli(123, 0, 123), color1, 0.5f, 0, tag, null);
+            _openGraph_Cli.AddWindowQuad(1, ptSet[0], ptSet[1], ptSet[2], ptSet[3], new CColor_Cli(123, 0, 123), outerColor, 0.5f, 0, tag, null);
 
             // The two quads sit side by side, 50 in from the top and bottom edges. Quad 2 spans x
             // from 50 to m_nCx / 3 and quad 3 spans m_nCx * 2 / 3 to m_nCx - 50.
-            List<CPointf_Cli> ptStart0Set = new List<CPointf_Cli>();
-            ptStart0Set.Add(new CPointf_Cli(50, 50, 0));
+            List<CPointf_Cli> ptCorner0Set = new List<CPointf_Cli>();
+            ptCorner0Set.Add(new CPointf_Cli(50, 50, 0));
             // m_nCx * 2 / 3 evaluates left to right, so 700 gives 466. Writing 2 / 3 first would
             // give 0.
-            ptStart0Set.Add(new CPointf_Cli(m_nCx * 2 / 3, 50, 0));
-            List<CPointf_Cli> ptStart1Set = new List<CPointf_Cli>();
-            ptStart1Set.Add(new CPointf_Cli(m_nCx / 3, 50, 0));
-            ptStart1Set.Add(new CPointf_Cli(m_nCx - 50, 50, 0));
+            ptCorner0Set.Add(new CPointf_Cli(m_nCx * 2 / 3, 50, 0));
+            List<CPointf_Cli> ptCorner1Set = new List<CPointf_Cli>();
+            ptCorner1Set.Add(new CPointf_Cli(m_nCx / 3, 50, 0));
+            ptCorner1Set.Add(new CPointf_Cli(m_nCx - 50, 50, 0));
 
-            List<CPointf_Cli> ptStart2Set = new List<CPointf_Cli>();
-            ptStart2Set.Add(new CPointf_Cli(m_nCx / 3, m_nCy - 50, 0));
-            ptStart2Set.Add(new CPointf_Cli(m_nCx - 50, m_nCy - 50, 0));
+            List<CPointf_Cli> ptCorner2Set = new List<CPointf_Cli>();
+            ptCorner2Set.Add(new CPointf_Cli(m_nCx / 3, m_nCy - 50, 0));
+            ptCorner2Set.Add(new CPointf_Cli(m_nCx - 50, m_nCy - 50, 0));
 
-            List<CPointf_Cli> ptStart3Set = new List<CPointf_Cli>();
-            ptStart3Set.Add(new CPointf_Cli(50, m_nCy - 50, 0));
-            ptStart3Set.Add(new CPointf_Cli(m_nCx * 2 / 3, m_nCy - 50, 0));
+            List<CPointf_Cli> ptCorner3Set = new List<CPointf_Cli>();
+            ptCorner3Set.Add(new CPointf_Cli(50, m_nCy - 50, 0));
+            ptCorner3Set.Add(new CPointf_Cli(m_nCx * 2 / 3, m_nCy - 50, 0));
 
             List<CIdentity_Cli> quadIdentitySet = new List<CIdentity_Cli>();
             List<int> quadIDSet = new List<int>();
             quadIDSet.Add(2);
             quadIDSet.Add(3);
-            _openGraph_Cli.AddWindowQuads(ref quadIdentitySet, quadIDSet, ptStart0Set, ptStart1Set, ptStart2Set, ptStart3Set, new CColor_Cli(123, 123, 123), color1, 0.5f, 0, tag, null);
+            _openGraph_Cli.AddWindowQuads(ref quadIdentitySet, quadIDSet, ptCorner0Set, ptCorner1Set, ptCorner2Set, ptCorner3Set, new CColor_Cli(123, 123, 123), outerColor, 0.5f, 0, tag, null);
             _openGraph_Cli.Render();
         }
 
